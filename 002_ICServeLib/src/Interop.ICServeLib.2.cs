@@ -1,0 +1,278 @@
+namespace ICServeLib
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    internal sealed partial class _IJobEvents_EventProvider : _IJobEvents_Event, IDisposable
+    {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+
+        /// <summary>
+        /// Holds one sink helper per added handler. It is null until the first add and again after
+        /// the last remove.
+        /// </summary>
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            IConnectionPoint ppCP = null;
+            // These 16 bytes form the IID of the outgoing event interface whose connection point
+            // this provider uses.
+            System.Guid riid = new System.Guid(
+                new byte[]
+                {
+                    0x49,
+                    0x13,
+                    0x43,
+                    0xeb,
+                    0x79,
+                    0xad,
+                    0x42,
+                    0x4c,
+                    0x92,
+                    0xca,
+                    0x95,
+                    0xb3,
+                    0x75,
+                    0xa7,
+                    0xee,
+                    2
+                });
+            // A failing HRESULT from FindConnectionPoint surfaces as an exception, leaving
+            // m_ConnectionPoint null and the list uncreated.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
+            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public _IJobEvents_EventProvider(object pContainer)
+        {
+            // The container must implement IConnectionPointContainer or this cast throws. No
+            // connection point is requested until a handler is added.
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) pContainer;
+        }
+
+        public void Dispose()
+        {
+            this.ReleaseEventSinks();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    internal sealed partial class _IEventLoggerEvents_EventProvider : _IEventLoggerEvents_Event, IDisposable
+    {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            IConnectionPoint ppCP = null;
+            System.Guid riid = new System.Guid(
+                new byte[]
+                {
+                    0x26,
+                    0x9d,
+                    0x71,
+                    0x8b,
+                    3,
+                    0x59,
+                    0xcc,
+                    0x49,
+                    0x85,
+                    4,
+                    0x4e,
+                    0x35,
+                    40,
+                    0x92,
+                    0x55,
+                    0x92
+                });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
+            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public _IEventLoggerEvents_EventProvider(object pContainer)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) pContainer;
+        }
+
+        public void Dispose()
+        {
+            this.ReleaseEventSinks();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    internal sealed partial class _IUserEvents_EventProvider : _IUserEvents_Event, IDisposable
+    {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            IConnectionPoint ppCP = null;
+            System.Guid riid = new System.Guid(
+                new byte[]
+                {
+                    0x7c,
+                    200,
+                    0x41,
+                    0xb7,
+                    0x30,
+                    0xec,
+                    0x7f,
+                    0x47,
+                    0xb6,
+                    11,
+                    0x8b,
+                    0x66,
+                    120,
+                    0xfd,
+                    0x76,
+                    0xf2
+                });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
+            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public _IUserEvents_EventProvider(object pContainer)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) pContainer;
+        }
+
+        public void Dispose()
+        {
+            this.ReleaseEventSinks();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    internal sealed partial class _IICEngineEvents_EventProvider : _IICEngineEvents_Event, IDisposable
+    {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            IConnectionPoint ppCP = null;
+            System.Guid riid = new System.Guid(
+                new byte[]
+                {
+                    0x9f,
+                    0xfb,
+                    0x49,
+                    0xf1,
+                    0xfb,
+                    0x18,
+                    0x36,
+                    0x48,
+                    190,
+                    0x3e,
+                    160,
+                    0x3d,
+                    0xbc,
+                    0xbf,
+                    0x45,
+                    0x91
+                });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
+            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        /// <summary>
+        /// Each added handler gets its own sink helper and Advise cookie, so each can be unadvised
+        /// on its own.
+        /// </summary>
+        public event _IICEngineEvents_JobCompleteEventHandler JobComplete
+        {
+            add
+            {
+                // Serializes add and remove, which share the helper list and the connection point.
+                lock (this)
+                {
+                    int cookie;
+                    // The connection point is looked up lazily on the first add, and again after
+                    // the last handler has been removed.
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    _IICEngineEvents_SinkHelper helper = new _IICEngineEvents_SinkHelper();
+                    // If Advise throws, the helper is never added to the list, so no cookie is
+                    // left to unadvise.
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_JobCompleteDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+            }
+            remove
+            {
+                lock (this)
+                {
+                    // A remove with no active sinks, either before any add or after the last
+                    // remove, does nothing.
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        if (0 < count)
+                        {
+                            do
+                            {
+                                _IICEngineEvents_SinkHelper helper =
+                                    (_IICEngineEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                                // Only the first helper whose delegate equals the handler is
+                                // removed. A handler added twice needs two removes.
+                                if (helper.m_JobCompleteDelegate != null && helper.m_JobCompleteDelegate.Equals(value))
+                                {
+                                    // The helper leaves the list before Unadvise. If Unadvise
+                                    // throws, it is no longer tracked here.
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
+                                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                    // count was read before RemoveAt, so count <= 1 means the list
+                                    // is now empty. The connection point is released and both
+                                    // fields are nulled, so the next add runs Init again.
+                                    if (count <= 1)
+                                    {
+                                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                        this.m_ConnectionPoint = null;
+                                        this.m_aEventSinkHelpers = null;
+                                    }
+                                    break;
+                                }
+                                index++;
+                            } while (index < count);
+                        }
+                    }
+                }
+            }
+        }
+
+        public _IICEngineEvents_EventProvider(object pContainer)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) pContainer;
+        }
+
+        public void Dispose()
+        {
+            this.ReleaseEventSinks();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}
