@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using ICHashLib;
+using DesktopClient.Properties;
 
 namespace DesktopClient
 {
