@@ -31,6 +31,18 @@ namespace ICServeLib
 		public virtual extern void RemoveFolder(
 			[In(), MarshalAs(UnmanagedType.BStr)] string Folder);
 		
+		[DispId(3)]
+		public virtual extern uint FolderCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(4)]
+		[SpecialName]
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		public virtual extern string get_FolderAtIndex([In()] uint Index);
+
 		[DispId(5)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void AddFileType(
@@ -52,6 +64,20 @@ namespace ICServeLib
 		public virtual extern string get_FileTypeAtIndex(
 			[In()] uint Index);
 		
+		[DispId(9)]
+		public virtual extern bool UserPaused
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set;
+		}
+
+		[DispId(10)]
+		public virtual extern FileMonitorType FileMonitoringType
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set;
+		}
+
 		/// <summary>
 		/// Returns a handle that GetNextSearchObject and CloseSearch take; the handle type is a
 		/// 64-bit long, so keep it as long and do not narrow it to int.
@@ -81,6 +107,56 @@ namespace ICServeLib
 		public virtual extern void CloseSearch(
 			[In()] long SearchHandle);
 		
+		[DispId(14)]
+		public virtual extern System.DateTime StartHour
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set;
+		}
+
+		[DispId(15)]
+		public virtual extern string LastFile
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+
+		[DispId(16)]
+		public virtual extern System.DateTime LastDate
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(17)]
+		public virtual extern ulong TotalFilesProcessed
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(18)]
+		public virtual extern long TotalBytesProcessed
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(19)]
+		public virtual extern ulong TotalFilesQueued
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(20)]
+		public virtual extern uint QueuedFolderCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(21)]
+		public virtual extern ThreadPriority ThreadPriority
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set;
+		}
+
 		[DispId(22)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void RemoveQueuedFile(
@@ -96,6 +172,12 @@ namespace ICServeLib
 			[In(), MarshalAs(UnmanagedType.BStr)] string Folder, 
 			[In()] bool IncludeSubFolders);
 		
+		[DispId(24)]
+		public virtual extern uint PendingIntegrityScans
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
 		/// <summary>
 		/// First/next/close form one iteration over scan details: call GetFirstScanDetail, then
 		/// GetNextScanDetail on the same object, then CloseFirstNextScanDetail with it.
@@ -121,6 +203,25 @@ namespace ICServeLib
 			[In(), MarshalAs(UnmanagedType.BStr)] string Description, 
 			[MarshalAs(UnmanagedType.Interface)] ScanDetail Scan);
 		
+		[DispId(29)]
+		public virtual extern System.DateTime LastScanDate
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(30)]
+		public virtual extern uint TotalIntegrityScans
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(31)]
+		public virtual extern uint SleepAfterFile
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set;
+		}
+
 		[DispId(33)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void StartManualFolderWatch();
@@ -135,6 +236,12 @@ namespace ICServeLib
 		public virtual extern void RemoveExcludeType(
 			[In(), MarshalAs(UnmanagedType.BStr)] string Exclude);
 		
+		[DispId(40)]
+		public virtual extern int ExcludeTypeCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
 		/// <summary>
 		/// Signed index, unlike get_FileTypeAtIndex; a negative value is passed through to the
 		/// service unchanged.
@@ -192,6 +299,24 @@ namespace ICServeLib
 			ref ulong TotalWarnings, 
 			ref ulong TotalErrors);
 		
+		[DispId(5)]
+		public virtual extern bool Valid
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(6)]
+		public virtual extern System.DateTime CreationDate
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(7)]
+		public virtual extern string Description
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+		}
+
 		[DispId(8)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void Delete();
@@ -232,9 +357,41 @@ namespace ICServeLib
 	public class UserClass : IUser, User, _IUserEvents_Event
 	{
 		
+		[DispId(1)]
+		public virtual extern string Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: MarshalAs(UnmanagedType.BStr)] set;
+		}
+
+		[DispId(2)]
+		public virtual extern string SerialNumber
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: MarshalAs(UnmanagedType.BStr)] set;
+		}
+
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void ValidateUser();
+
+		[DispId(4)]
+		public virtual extern bool IsValid
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(5)]
+		public virtual extern bool IsTrial
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
+
+		[DispId(6)]
+		public virtual extern bool IsExpired
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+		}
 	}
 	
 	/// <summary>

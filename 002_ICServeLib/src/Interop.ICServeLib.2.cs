@@ -60,6 +60,12 @@ namespace ICServeLib
             this.ReleaseEventSinks();
             System.GC.SuppressFinalize(this);
         }
+
+        private void ReleaseEventSinks()
+        {
+            EventSinks.Release(this, ref this.m_ConnectionPoint, ref this.m_aEventSinkHelpers,
+                helper => ((_IJobEvents_SinkHelper) helper).m_dwCookie);
+        }
     }
 
     internal sealed partial class _IEventLoggerEvents_EventProvider : _IEventLoggerEvents_Event, IDisposable
@@ -108,6 +114,12 @@ namespace ICServeLib
             this.ReleaseEventSinks();
             System.GC.SuppressFinalize(this);
         }
+
+        private void ReleaseEventSinks()
+        {
+            EventSinks.Release(this, ref this.m_ConnectionPoint, ref this.m_aEventSinkHelpers,
+                helper => ((_IEventLoggerEvents_SinkHelper) helper).m_dwCookie);
+        }
     }
 
     internal sealed partial class _IUserEvents_EventProvider : _IUserEvents_Event, IDisposable
@@ -155,6 +167,12 @@ namespace ICServeLib
         {
             this.ReleaseEventSinks();
             System.GC.SuppressFinalize(this);
+        }
+
+        private void ReleaseEventSinks()
+        {
+            EventSinks.Release(this, ref this.m_ConnectionPoint, ref this.m_aEventSinkHelpers,
+                helper => ((_IUserEvents_SinkHelper) helper).m_dwCookie);
         }
     }
 
@@ -273,6 +291,12 @@ namespace ICServeLib
         {
             this.ReleaseEventSinks();
             System.GC.SuppressFinalize(this);
+        }
+
+        private void ReleaseEventSinks()
+        {
+            EventSinks.Release(this, ref this.m_ConnectionPoint, ref this.m_aEventSinkHelpers,
+                helper => ((_IICEngineEvents_SinkHelper) helper).m_dwCookie);
         }
     }
 }

@@ -169,6 +169,27 @@ namespace ICServeLib {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(15)]
         public virtual extern void IsNewVersionAvailable([MarshalAs(UnmanagedType.BStr)] ref string Ver, [MarshalAs(UnmanagedType.BStr)] ref string Http);
+
+        [DispId(1)]
+        public virtual extern string ApplicationName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(2)]
+        public virtual extern string ApplicationVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(3)]
+        public virtual extern bool Diagnostics
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+
+        public virtual extern event _IICEngineEvents_JobCompleteEventHandler JobComplete;
     }
 
     /// <summary>
@@ -192,6 +213,18 @@ namespace ICServeLib {
     [ComImportAttribute()]
     public interface IICEngine {
         
+        [DispId(1)]
+        string ApplicationName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(2)]
+        string ApplicationVersion { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// While on, the service logs what it does; CopyDiagnosticLogs copies those logs.
+        /// </summary>
+        [DispId(3)]
+        bool Diagnostics { get; set; }
+
         [DispId(5)]
         void CopyDiagnosticLogs([In()] [MarshalAs(UnmanagedType.BStr)] string TargetFolder);
 
@@ -237,6 +270,16 @@ namespace ICServeLib {
         [DispId(2)]
         void RemoveFolder([In()] [MarshalAs(UnmanagedType.BStr)] string Folder);
 
+        [DispId(3)]
+        uint FolderCount { get; }
+
+        /// <summary>
+        /// Folders are kept with a trailing backslash; the index is unsigned, as in get_FileTypeAtIndex.
+        /// </summary>
+        [DispId(4)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_FolderAtIndex([In()] uint Index);
+
         [DispId(5)]
         void AddFileType([In()] [MarshalAs(UnmanagedType.BStr)] string FileType);
 
@@ -251,6 +294,12 @@ namespace ICServeLib {
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_FileTypeAtIndex([In()] uint Index);
 
+        [DispId(9)]
+        bool UserPaused { get; set; }
+
+        [DispId(10)]
+        FileMonitorType FileMonitoringType { get; set; }
+
         /// <summary>
         /// Returns a handle that must be given to GetNextSearchObject and finally released with
         /// CloseSearch.
@@ -264,11 +313,44 @@ namespace ICServeLib {
         [DispId(13)]
         void CloseSearch([In()] long SearchHandle);
 
+        /// <summary>
+        /// Only the time of day counts: daily watching walks the folders at this time.
+        /// </summary>
+        [DispId(14)]
+        System.DateTime StartHour { get; set; }
+
+        [DispId(15)]
+        string LastFile { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(16)]
+        System.DateTime LastDate { get; }
+
+        [DispId(17)]
+        ulong TotalFilesProcessed { get; }
+
+        [DispId(18)]
+        long TotalBytesProcessed { get; }
+
+        [DispId(19)]
+        ulong TotalFilesQueued { get; }
+
+        [DispId(20)]
+        uint QueuedFolderCount { get; }
+
+        /// <summary>
+        /// Priority of the worker that stamps queued files.
+        /// </summary>
+        [DispId(21)]
+        ThreadPriority ThreadPriority { get; set; }
+
         [DispId(22)]
         void RemoveQueuedFile([In()] [MarshalAs(UnmanagedType.BStr)] string Filename);
 
         [DispId(23)]
         void AddIntegrityScan([In()] [MarshalAs(UnmanagedType.BStr)] string Folder, [In()] bool IncludeSubFolders);
+
+        [DispId(24)]
+        uint PendingIntegrityScans { get; }
 
         /// <summary>
         /// Scans are enumerated by GetFirstScanDetail, then GetNextScanDetail, and then
@@ -286,6 +368,18 @@ namespace ICServeLib {
         [DispId(28)]
         void GetScanDetailFromDescription([In()] [MarshalAs(UnmanagedType.BStr)] string Description, [MarshalAs(UnmanagedType.Interface)] ScanDetail Scan);
 
+        [DispId(29)]
+        System.DateTime LastScanDate { get; }
+
+        [DispId(30)]
+        uint TotalIntegrityScans { get; }
+
+        /// <summary>
+        /// Milliseconds the worker sleeps after each file, to limit CPU and disk use.
+        /// </summary>
+        [DispId(31)]
+        uint SleepAfterFile { get; set; }
+
         [DispId(33)]
         void StartManualFolderWatch();
 
@@ -294,6 +388,9 @@ namespace ICServeLib {
 
         [DispId(39)]
         void RemoveExcludeType([In()] [MarshalAs(UnmanagedType.BStr)] string Exclude);
+
+        [DispId(40)]
+        int ExcludeTypeCount { get; }
 
         [DispId(41)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -325,6 +422,21 @@ namespace ICServeLib {
         [DispId(4)]
         void GetStats(ref System.DateTime Date, ref ulong TotalFiles, ref ulong TotalSuccess, ref ulong TotalWarnings, ref ulong TotalErrors);
 
+        /// <summary>
+        /// False once an iteration has passed the last scan, or when no scan has the description.
+        /// </summary>
+        [DispId(5)]
+        bool Valid { get; }
+
+        [DispId(6)]
+        System.DateTime CreationDate { get; }
+
+        /// <summary>
+        /// Unique for each scan; GetScanDetailFromDescription finds the scan by it.
+        /// </summary>
+        [DispId(7)]
+        string Description { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
         [DispId(8)]
         void Delete();
     }
@@ -334,7 +446,25 @@ namespace ICServeLib {
     [ComImportAttribute()]
     public interface IUser {
         
+        [DispId(1)]
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(2)]
+        string SerialNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
         [DispId(3)]
         void ValidateUser();
+
+        /// <summary>
+        /// Set by ValidateUser when the licence server accepts Name and SerialNumber.
+        /// </summary>
+        [DispId(4)]
+        bool IsValid { get; }
+
+        [DispId(5)]
+        bool IsTrial { get; }
+
+        [DispId(6)]
+        bool IsExpired { get; }
     }
 }
