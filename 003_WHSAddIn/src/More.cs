@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ICServeLib;
 using Microsoft.HomeServer.Controls;
 using Microsoft.HomeServer.SDK.Interop.v1;
+using Microsoft.HomeServer.Common.Client;
 
 namespace WHSAddIn
 {
@@ -153,7 +154,7 @@ namespace WHSAddIn
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::WHSAddIn.Properties.Resources.dot;
+            this.pictureBox1.Image = global::WHSAddIn.Resources.dot;
             this.pictureBox1.Location = new System.Drawing.Point(51, 93);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(9, 9);
@@ -162,7 +163,7 @@ namespace WHSAddIn
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Image = global::WHSAddIn.Properties.Resources.dot;
+            this.pictureBox2.Image = global::WHSAddIn.Resources.dot;
             this.pictureBox2.Location = new System.Drawing.Point(51, 119);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(10, 10);
@@ -171,7 +172,7 @@ namespace WHSAddIn
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Image = global::WHSAddIn.Properties.Resources.dot;
+            this.pictureBox3.Image = global::WHSAddIn.Resources.dot;
             this.pictureBox3.Location = new System.Drawing.Point(51, 147);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(10, 10);
@@ -180,7 +181,7 @@ namespace WHSAddIn
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Image = global::WHSAddIn.Properties.Resources.dot;
+            this.pictureBox4.Image = global::WHSAddIn.Resources.dot;
             this.pictureBox4.Location = new System.Drawing.Point(51, 174);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(10, 10);
@@ -189,7 +190,7 @@ namespace WHSAddIn
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Image = global::WHSAddIn.Properties.Resources.dot;
+            this.pictureBox5.Image = global::WHSAddIn.Resources.dot;
             this.pictureBox5.Location = new System.Drawing.Point(51, 201);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(10, 10);
@@ -198,7 +199,7 @@ namespace WHSAddIn
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Image = global::WHSAddIn.Properties.Resources.dot;
+            this.pictureBox6.Image = global::WHSAddIn.Resources.dot;
             this.pictureBox6.Location = new System.Drawing.Point(52, 41);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(9, 9);
@@ -229,7 +230,7 @@ namespace WHSAddIn
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Image = global::WHSAddIn.Properties.Resources.dot;
+            this.pictureBox7.Image = global::WHSAddIn.Resources.dot;
             this.pictureBox7.Location = new System.Drawing.Point(51, 68);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(9, 9);

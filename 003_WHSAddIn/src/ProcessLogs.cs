@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.HomeServer.HSAccess;
 using Microsoft.HomeServer.Extensibility;
 using ICServeLib;
 using System.Threading;
@@ -163,7 +162,7 @@ namespace WHSAddIn
             if (lastSelectedScan != -1)
             {
                 // Each link opens the same dialog with a different result filter.
-                ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.QSF_SIR_ALL);
+                ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.SIR_All);
                 vs.ShowDialog();
             }
         }
@@ -172,7 +171,7 @@ namespace WHSAddIn
         {
             if (lastSelectedScan != -1)
             {
-                ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.QSF_SIR_SUCCESS);
+                ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.SIR_Pass);
                 vs.ShowDialog();
             }
         }
@@ -181,7 +180,7 @@ namespace WHSAddIn
         {
             if (lastSelectedScan != -1)
             {
-                ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.QSF_SIR_WARN);
+                ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.SIR_Warning);
                 vs.ShowDialog();
             }
         }
@@ -190,7 +189,7 @@ namespace WHSAddIn
         {
             if (lastSelectedScan != -1)
             {
-                ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.QSF_SIR_ERROR);
+                ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.SIR_Fail);
                 vs.ShowDialog();
             }
         }

@@ -111,9 +111,9 @@ namespace WHSAddIn
             InitializeComponent();
             // Resource strings replace the designer texts, so they must be set after
             // InitializeComponent.
-            this.Text = Properties.Resources.str_queuedFiles;
-            button_delete.Text = Properties.Resources.str_delete;
-            button_exitFileQueue.Text = Properties.Resources.str_exit;
+            this.Text = Resources.str_queuedFiles;
+            button_delete.Text = Resources.str_delete;
+            button_exitFileQueue.Text = Resources.str_exit;
 
             button_delete.Enabled = false;
         }
@@ -133,7 +133,7 @@ namespace WHSAddIn
         private void DisplayFiles()
         {
             ICServeLib.Job Job = _Parent.ICJob;
-            Int64 lSearch = Job.OpenSearch(ICServeLib.JobSearchType.qsmJST_QueuedFiles, "");
+            Int64 lSearch = Job.OpenSearch(ICServeLib.JobSearchType.JS_Queued_By_Date, "");
             ICServeLib.SearchObject SearchObj = new ICServeLib.SearchObjectClass();
             
             // List-box items are owned by the UI thread, so the clear is marshalled there rather

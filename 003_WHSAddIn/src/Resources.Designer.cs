@@ -54,6 +54,15 @@ namespace WHSAddIn
 			}
 		}
 
+		internal static Bitmap dot
+		{
+			get
+			{
+				object @object = Resources.ResourceManager.GetObject("dot", Resources.resourceCulture);
+				return (Bitmap)@object;
+			}
+		}
+
 		internal static Bitmap download
 		{
 			get

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using HomeServerExt;
 
 namespace WHSAddIn
 {
@@ -22,11 +21,11 @@ namespace WHSAddIn
                         this.button_exit.Text = Resources.str_exit;
             // Setting Checked here fires the CheckedChanged handlers wired in InitializeComponent.
             // They write the same mode back to ICJob and set the picker's Enabled state.
-            if (_Parent.ICJob.FileMonitoringType == ICServeLib.FileMonitorType.ftRealTime)
+            if (_Parent.ICJob.FileMonitoringType == ICServeLib.FileMonitorType.FMT_RealTime)
             {
                 this.radioButton_realTime.Checked = true;
             }
-            else if (_Parent.ICJob.FileMonitoringType == ICServeLib.FileMonitorType.ftDailyAtTime)
+            else if (_Parent.ICJob.FileMonitoringType == ICServeLib.FileMonitorType.FMT_Daily)
             {
                 this.radioButton_daily.Checked = true;
                 this.dateTimePicker_daily.Enabled = true;
@@ -49,7 +48,7 @@ namespace WHSAddIn
             if (radioButton_realTime.Checked)
             {
                 this.dateTimePicker_daily.Enabled = false;
-                _Parent.ICJob.FileMonitoringType = ICServeLib.FileMonitorType.ftRealTime;
+                _Parent.ICJob.FileMonitoringType = ICServeLib.FileMonitorType.FMT_RealTime;
 
             }
         }
@@ -59,7 +58,7 @@ namespace WHSAddIn
             if (radioButton_daily.Checked)
             {
                 this.dateTimePicker_daily.Enabled = true;
-                _Parent.ICJob.FileMonitoringType = ICServeLib.FileMonitorType.ftDailyAtTime;
+                _Parent.ICJob.FileMonitoringType = ICServeLib.FileMonitorType.FMT_Daily;
             }
         }
 
@@ -68,7 +67,7 @@ namespace WHSAddIn
             if (radioButton_manually.Checked)
             {
                 this.dateTimePicker_daily.Enabled = false;
-                _Parent.ICJob.FileMonitoringType = ICServeLib.FileMonitorType.ftManual;
+                _Parent.ICJob.FileMonitoringType = ICServeLib.FileMonitorType.FMT_Manually;
             }
         }
 

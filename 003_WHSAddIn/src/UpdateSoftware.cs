@@ -97,7 +97,7 @@ namespace WHSAddIn
         {
             // The resource is a format string; v fills its placeholder and replaces the designer's
             // fixed message.
-            textBox_upgradeAvailable.Text = string.Format(Properties.Resources.str_upgrade_available, v);
+            textBox_upgradeAvailable.Text = string.Format(Resources.str_upgrade_available, v);
         }
         public void SetLink(string s)
         {
@@ -109,9 +109,9 @@ namespace WHSAddIn
             InitializeComponent();
             // Runs after InitializeComponent so the localized texts overwrite the designer
             // defaults.
-            this.Text = Properties.Resources.str_update;
-            button_upgradeExit.Text = Properties.Resources.str_exit;
-            linkLabel_Download.Text = Properties.Resources.str_download;
+            this.Text = Resources.str_update;
+            button_upgradeExit.Text = Resources.str_exit;
+            linkLabel_Download.Text = Resources.str_download;
         }
         #endregion
 

@@ -369,7 +369,7 @@ namespace WHSAddIn
 			// 
 			// pictureBox1
 			// 
-			this.pictureBox1.Image = WHSAddIn.Properties.Resources.search;
+			this.pictureBox1.Image = WHSAddIn.Resources.search;
 			this.pictureBox1.Location = new System.Drawing.Point(407, 430);
 			this.pictureBox1.Name = "pictureBox1";
 			this.pictureBox1.Size = new System.Drawing.Size(16, 16);
@@ -411,7 +411,7 @@ namespace WHSAddIn
 			// 
 			// pictureBox2
 			// 
-			this.pictureBox2.Image = global::WHSAddIn.Properties.Resources.logs;
+			this.pictureBox2.Image = global::WHSAddIn.Resources.logs;
 			this.pictureBox2.Location = new System.Drawing.Point(407, 477);
 			this.pictureBox2.Name = "pictureBox2";
 			this.pictureBox2.Size = new System.Drawing.Size(16, 16);
@@ -420,7 +420,7 @@ namespace WHSAddIn
 			// 
 			// pictureBox_pauseResume
 			// 
-			this.pictureBox_pauseResume.Image = global::WHSAddIn.Properties.Resources.pause;
+			this.pictureBox_pauseResume.Image = global::WHSAddIn.Resources.pause;
 			this.pictureBox_pauseResume.Location = new System.Drawing.Point(407, 409);
 			this.pictureBox_pauseResume.Name = "pictureBox_pauseResume";
 			this.pictureBox_pauseResume.Size = new System.Drawing.Size(16, 16);
@@ -429,7 +429,7 @@ namespace WHSAddIn
 			// 
 			// pictureBox4
 			// 
-			this.pictureBox4.Image = global::WHSAddIn.Properties.Resources.runcheck;
+			this.pictureBox4.Image = global::WHSAddIn.Resources.runcheck;
 			this.pictureBox4.Location = new System.Drawing.Point(407, 455);
 			this.pictureBox4.Name = "pictureBox4";
 			this.pictureBox4.Size = new System.Drawing.Size(16, 16);
@@ -438,7 +438,7 @@ namespace WHSAddIn
 			// 
 			// pictureBox5
 			// 
-			this.pictureBox5.Image = global::WHSAddIn.Properties.Resources.download;
+			this.pictureBox5.Image = global::WHSAddIn.Resources.download;
 			this.pictureBox5.Location = new System.Drawing.Point(407, 499);
 			this.pictureBox5.Name = "pictureBox5";
 			this.pictureBox5.Size = new System.Drawing.Size(16, 16);
@@ -447,7 +447,7 @@ namespace WHSAddIn
 			// 
 			// pictureBox6
 			// 
-			this.pictureBox6.Image = global::WHSAddIn.Properties.Resources.more;
+			this.pictureBox6.Image = global::WHSAddIn.Resources.more;
 			this.pictureBox6.Location = new System.Drawing.Point(407, 523);
 			this.pictureBox6.Name = "pictureBox6";
 			this.pictureBox6.Size = new System.Drawing.Size(16, 16);
@@ -508,7 +508,7 @@ namespace WHSAddIn
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackgroundImage = global::WHSAddIn.Properties.Resources.search;
+			this.BackgroundImage = global::WHSAddIn.Resources.search;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.Controls.Add(this.label_lastScanDate);
 			this.Controls.Add(this.linkLabel_scansQueued);

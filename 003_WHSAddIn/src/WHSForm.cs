@@ -1,8 +1,6 @@
 using System;
-using HomeServerExt;
 using System.Windows.Forms;
 using ICServeLib;
-using Microsoft.HomeServer.ConsoleObjects;
 using Microsoft.HomeServer.Controls;
 using Microsoft.HomeServer.SDK.Interop.v1;
 using Microsoft.HomeServer.Common.Client;
@@ -343,7 +341,7 @@ namespace WHSAddIn
 				if(_User.IsExpired == true)
 				{
 					label_status.Text = string.Format("{0}: {1}", Resources.str_status, Resources.str_expiredTrial);
-					pictureBox_status.Image = Properties.Resources.stopped;
+					pictureBox_status.Image = Resources.stopped;
 
 					bool bFoldersRemoved = false;
 
@@ -379,18 +377,18 @@ namespace WHSAddIn
 				else if(_Job.UserPaused == false)
 				{
 					string status = Resources.str_real_time;
-					if(_Job.FileMonitoringType == FileMonitorType.fmScheduled)
+					if(_Job.FileMonitoringType == FileMonitorType.FMT_Daily)
 						status = Resources.str_scheduled;
-					else if(_Job.FileMonitoringType == FileMonitorType.fmManual)
+					else if(_Job.FileMonitoringType == FileMonitorType.FMT_Manually)
 						status = Resources.str_manual;
 							
 					label_status.Text = string.Format("{0}: {1}", Resources.str_status, status);
-					pictureBox_status.Image = Properties.Resources.running;
+					pictureBox_status.Image = Resources.running;
 				}
 				else
 				{
 					label_status.Text = string.Format("{0}: {1}", Resources.str_status, Resources.str_paused);
-					pictureBox_status.Image = Properties.Resources.caution;
+					pictureBox_status.Image = Resources.caution;
 				}
 				label_lastFile.Text = Path.GetFileName(_Job.LastFile);
 				// GetFileName returns an empty string for an empty LastFile. In that case both the
@@ -424,7 +422,7 @@ namespace WHSAddIn
 			else
 			{
 				label_status.Text = string.Format("{0}: {1}", Resources.str_status, Resources.str_unconfigured);
-				pictureBox_status.Image = Properties.Resources.stopped;
+				pictureBox_status.Image = Resources.stopped;
 			}
 		}
 		/// <summary>
@@ -485,12 +483,12 @@ namespace WHSAddIn
 		{
 			if(_Job.UserPaused == true)
 			{
-				pictureBox_pauseResume.Image = Properties.Resources.resume;
+				pictureBox_pauseResume.Image = Resources.resume;
 				linkLabel_pauseResumeOperation.Text = Resources.str_resume_operation;
 			}
 			else
 			{
-				pictureBox_pauseResume.Image = Properties.Resources.pause;
+				pictureBox_pauseResume.Image = Resources.pause;
 				linkLabel_pauseResumeOperation.Text = Resources.str_pause_operation;
 			}
 
