@@ -26,11 +26,11 @@ namespace Tests
         {
             var form = new Form_main();
             form.Show();
-            Ui.Answering(() => Ui.Click(form, "button_browse"), dialog =>
+            Ui.Run(() => Ui.Click(form, "button_browse"), Ui.On("Open", dialog =>
             {
                 Ui.Controls<ComboBox>(dialog).Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = file;
-                Ui.Controls<Button>(dialog).First(b => b.Text == "Open").PerformClick();
-            });
+                Ui.Press("Open")(dialog);
+            }));
             return form;
         }
 
@@ -68,11 +68,11 @@ namespace Tests
             {
                 TextBox typed = Ui.Get<TextBox>(form, "textBox_usersHash");
                 typed.Text = " X" + hash.ToUpper() + " ";
-                Assert.Equal(new[] { "Success" }, Ui.Closing(() => Ui.Click(form, "button_compareHash")));
+                Assert.Equal(new[] { "Success" }, Ui.Run(() => Ui.Click(form, "button_compareHash")));
                 typed.Text = hash.Substring(1);
-                Assert.Equal(new[] { "Error" }, Ui.Closing(() => Ui.Click(form, "button_compareHash")));
+                Assert.Equal(new[] { "Error" }, Ui.Run(() => Ui.Click(form, "button_compareHash")));
                 typed.Text = "";
-                Assert.Equal(new[] { "Error" }, Ui.Closing(() => Ui.Click(form, "button_compareHash")));
+                Assert.Equal(new[] { "Error" }, Ui.Run(() => Ui.Click(form, "button_compareHash")));
             }
         }
 
@@ -83,11 +83,11 @@ namespace Tests
             string file = Stamped("before", out hash);
             using (var form = Open(file))
             {
-                Assert.Equal(new[] { "Success" }, Ui.Closing(() => Ui.Click(form, "button_runNewScan")));
+                Assert.Equal(new[] { "Success" }, Ui.Run(() => Ui.Click(form, "button_runNewScan")));
                 Assert.Equal("0x" + hash, Ui.Get<TextBox>(form, "textBox_newHash").Text);
 
                 File.WriteAllText(file, "after");
-                Assert.Equal(new[] { "Error" }, Ui.Closing(() => Ui.Click(form, "button_runNewScan")));
+                Assert.Equal(new[] { "Error" }, Ui.Run(() => Ui.Click(form, "button_runNewScan")));
                 Assert.NotEqual("0x" + hash, Ui.Get<TextBox>(form, "textBox_newHash").Text);
                 Assert.True(Ui.Get<Button>(form, "button_exit").Enabled);
             }

@@ -29,8 +29,15 @@ namespace Tests
         /// <summary>A started engine on a new, empty data folder.</summary>
         public static ICEngine Fresh()
         {
-            Environment.SetEnvironmentVariable("IC_DATA", TempFolder());
+            NewData();
             return Started();
+        }
+
+        public static string NewData()
+        {
+            string data = TempFolder();
+            Environment.SetEnvironmentVariable("IC_DATA", data);
+            return data;
         }
 
         /// <summary>A started engine on the current data folder.</summary>

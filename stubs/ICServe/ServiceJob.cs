@@ -314,8 +314,8 @@ namespace ICServe
         }
 
         /// <summary>
-        /// The worker: runs the waiting scans, walks the folders daily at StartHour, and, unless
-        /// paused, stamps the queued files oldest first with the priority and the sleep set.
+        /// The worker: walks the folders daily at StartHour and, unless paused, runs the waiting
+        /// scans and stamps the queued files oldest first with the priority and the sleep set.
         /// </summary>
         private void Work()
         {
@@ -422,7 +422,7 @@ namespace ICServe
 
         private void RunPendingScans()
         {
-            while (!_stopping)
+            while (!_stopping && !_paused)
             {
                 PendingScan pending;
                 List<string> files;
