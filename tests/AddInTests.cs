@@ -225,6 +225,7 @@ namespace Tests
                 string docs = host.Share("Docs");
                 Service.Write(docs, "pass.txt", "p");
                 string fail = Service.Write(docs, "fail.txt", "f");
+                host.Job.FileMonitoringType = FileMonitorType.FMT_Manually;
                 host.Select("Docs");
                 Ui.Get<ToolStripButton>(host.Panel, "toolStripButton_enable").PerformClick();
                 host.Job.StartManualFolderWatch();
