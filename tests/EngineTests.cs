@@ -55,6 +55,13 @@ namespace Tests
             Service.WaitUntil(() => job.TotalFilesProcessed == 2);
 
             Assert.Equal(8L, job.TotalBytesProcessed);
+            string settings = Path.Combine(Environment.GetEnvironmentVariable("IC_DATA"), "settings.xml");
+            Service.WaitUntil(() =>
+            {
+                try { return File.ReadAllText(settings).Contains("<_totalFiles>2</_totalFiles>"); }
+                catch (IOException) { return false; } // the worker is writing it
+            });
+            Assert.Equal(2ul, Service.Started().GetJobAtIndex(0).TotalFilesProcessed);
             Assert.Contains(job.LastFile, new[] { top, deep });
             Assert.Equal(DateTime.Today, job.LastDate.Date);
             foreach (string file in new[] { top, deep })

@@ -31,6 +31,8 @@ namespace ICServe
         private Settings _settings = new Settings();
         private readonly ServiceUser _user;
         private readonly object _logSync = new object();
+        /// <summary>The data folder as it was when the engine was made.</summary>
+        private readonly string _dataFolder = Server.DataFolder;
 
         public ServiceEngine()
         {
@@ -69,7 +71,7 @@ namespace ICServe
                 return;
             lock (_logSync)
             {
-                File.AppendAllText(Path.Combine(Server.DataFolder, LogFile),
+                File.AppendAllText(Path.Combine(_dataFolder, LogFile),
                     DateTime.Now.ToString("o") + " " + string.Format(format, args) + Environment.NewLine);
             }
         }
@@ -84,7 +86,7 @@ namespace ICServe
         public void CopyDiagnosticLogs(string TargetFolder)
         {
             Directory.CreateDirectory(TargetFolder);
-            foreach (string log in Directory.GetFiles(Server.DataFolder, "*.log"))
+            foreach (string log in Directory.GetFiles(_dataFolder, "*.log"))
             {
                 File.Copy(log, Path.Combine(TargetFolder, Path.GetFileName(log)), true);
             }
@@ -135,7 +137,7 @@ namespace ICServe
                     Monitor.Enter(job.Sync);
                 try
                 {
-                    using (FileStream stream = File.Create(Path.Combine(Server.DataFolder, SettingsFile)))
+                    using (FileStream stream = File.Create(Path.Combine(_dataFolder, SettingsFile)))
                     {
                         new DataContractSerializer(typeof(Settings)).WriteObject(stream, _settings);
                     }
@@ -154,7 +156,7 @@ namespace ICServe
         /// </summary>
         public void SyncStartup()
         {
-            string file = Path.Combine(Server.DataFolder, SettingsFile);
+            string file = Path.Combine(_dataFolder, SettingsFile);
             if (File.Exists(file))
             {
                 foreach (ServiceJob old in _settings.Jobs)

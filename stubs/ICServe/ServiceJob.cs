@@ -349,7 +349,11 @@ namespace ICServe
                         Thread.Sleep((int)_sleepAfterFile);
                 }
                 if (processed)
+                {
+                    // the service keeps what it did, as it would in its own database
+                    _engine.FlushSettings();
                     _engine.RaiseJobComplete();
+                }
             }
         }
 
@@ -444,6 +448,7 @@ namespace ICServe
                     _pendingScans.Remove(pending);
                 }
                 _engine.Log("Scan finished: {0}, {1} file(s)", scan.Description, scan.Items.Count);
+                _engine.FlushSettings();
             }
         }
 
