@@ -29,6 +29,8 @@ namespace ICServe
         private const string LogFile = "diagnostics.log";
 
         private Settings _settings = new Settings();
+        /// <summary>Guards _settings, which SyncStartup replaces.</summary>
+        private readonly object _settingsSync = new object();
         private readonly ServiceUser _user;
         private readonly object _logSync = new object();
         /// <summary>The data folder as it was when the engine was made.</summary>
@@ -100,7 +102,7 @@ namespace ICServe
         /// <summary>Null when there is no job at Index.</summary>
         public Job GetJobAtIndex(int Index)
         {
-            lock (_settings)
+            lock (_settingsSync)
             {
                 return Index >= 0 && Index < _settings.Jobs.Count ? _settings.Jobs[Index] : null;
             }
@@ -110,7 +112,7 @@ namespace ICServe
         {
             ServiceJob job = new ServiceJob(JobName);
             job.Start(this);
-            lock (_settings)
+            lock (_settingsSync)
             {
                 _settings.Jobs.Add(job);
             }
@@ -122,7 +124,7 @@ namespace ICServe
         {
             ServiceJob job = Server.Own<ServiceJob>(Job);
             job.Stop();
-            lock (_settings)
+            lock (_settingsSync)
             {
                 _settings.Jobs.Remove(job);
             }
@@ -130,7 +132,7 @@ namespace ICServe
 
         public void FlushSettings()
         {
-            lock (_settings)
+            lock (_settingsSync)
             {
                 // no job changes while it is written
                 foreach (ServiceJob job in _settings.Jobs)
@@ -157,17 +159,20 @@ namespace ICServe
         public void SyncStartup()
         {
             string file = Path.Combine(_dataFolder, SettingsFile);
-            if (File.Exists(file))
+            lock (_settingsSync)
             {
-                foreach (ServiceJob old in _settings.Jobs)
-                    old.Stop();
-                using (FileStream stream = File.OpenRead(file))
+                if (File.Exists(file))
                 {
-                    _settings = (Settings)new DataContractSerializer(typeof(Settings)).ReadObject(stream);
+                    foreach (ServiceJob old in _settings.Jobs)
+                        old.Stop();
+                    using (FileStream stream = File.OpenRead(file))
+                    {
+                        _settings = (Settings)new DataContractSerializer(typeof(Settings)).ReadObject(stream);
+                    }
                 }
+                foreach (ServiceJob job in _settings.Jobs)
+                    job.Start(this);
             }
-            foreach (ServiceJob job in _settings.Jobs)
-                job.Start(this);
             if (_settings.FirstStart == DateTime.MinValue)
             {
                 _settings.FirstStart = DateTime.Now;

@@ -365,16 +365,7 @@ namespace ICServe
         {
             HashItem now = new HashItemClass();
             HashItem stamp = new HashItemClass();
-            try
-            {
-                _hashLib.CalculateHashFromFile(path, now);
-            }
-            catch (IOException e)
-            {
-                _engine.Log("Could not read {0}: {1}", path, e.Message);
-                return;
-            }
-            if (!now.Valid)
+            if (!HashNow(path, now) || !now.Valid)
                 return;
             _hashLib.ReadHashFromFileAttributes(path, stamp);
             if (stamp.Valid && stamp.Hash == now.Hash && stamp.Filesize == now.Filesize)
@@ -461,16 +452,25 @@ namespace ICServe
             if (!stamp.Valid)
                 return ScanItemStatus.SIS_No_Hash_Data;
             HashItem now = new HashItemClass();
+            // a file that can't be read can't be shown to match its stamp
+            if (!HashNow(path, now))
+                return ScanItemStatus.SIS_Fail;
+            return now.Hash == stamp.Hash ? ScanItemStatus.SIS_Success : ScanItemStatus.SIS_Fail;
+        }
+
+        /// <summary>Hashes the file as it is now; false (and a log line) when it can't be read.</summary>
+        private bool HashNow(string path, HashItem item)
+        {
             try
             {
-                _hashLib.CalculateHashFromFile(path, now);
+                _hashLib.CalculateHashFromFile(path, item);
+                return true;
             }
-            catch (IOException)
+            catch (IOException e)
             {
-                // a file that can't be read can't be shown to match its stamp
-                return ScanItemStatus.SIS_Fail;
+                _engine.Log("Could not read {0}: {1}", path, e.Message);
+                return false;
             }
-            return now.Hash == stamp.Hash ? ScanItemStatus.SIS_Success : ScanItemStatus.SIS_Fail;
         }
 
         public void GetFirstScanDetail(ScanDetail Scan)
