@@ -170,6 +170,11 @@ namespace Tests
                     dialog.Close();
                 }));
                 Assert.Equal(1ul, host.Job.TotalFilesQueued);
+
+                // The worker that Load starts can reach the list after the dialog has closed.
+                QueuedFiles closed = new QueuedFiles(host.Tab);
+                closed.Dispose();
+                Ui.Call(closed, "DisplayFiles");
             }
         }
 

@@ -52,6 +52,7 @@ namespace WHSAddIn
                 // The picker runs modally; this dialog closes once it returns, whatever was chosen
                 // there.
                 vselect.ShowDialog();
+                vselect.Dispose();
                 Close();
 
             }
@@ -95,6 +96,7 @@ namespace WHSAddIn
             {
                 textBox_folder.Text = browser.SelectedPath;
             }
+            browser.Dispose();
 
         }
 

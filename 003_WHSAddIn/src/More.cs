@@ -296,13 +296,14 @@ namespace WHSAddIn
             string szInstaller = String.Empty;
             string szVersion = String.Empty;
 
-            // Any failure of the version query ends the handler silently, with no message shown.
+            // A failure of the version query is shown, and ends the handler.
             try
             {
                 _Parent.ICEngine.IsNewVersionAvailable(ref szVersion, ref szInstaller);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show(string.Format(Resources.str_update_check_failed, ex.Message), Resources.str_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -319,6 +320,7 @@ namespace WHSAddIn
                 update.SetLink(szInstaller);
                 update.SetVersion(szVersion);
                 update.ShowDialog();
+                update.Dispose();
             }
         }
 
@@ -336,6 +338,7 @@ namespace WHSAddIn
         {
             AboutBox about = new AboutBox(_Parent);
             about.ShowDialog();
+            about.Dispose();
         }
 
         private void button_exitMore_Click(object sender, EventArgs e)
@@ -378,18 +381,21 @@ namespace WHSAddIn
         {
             ScheduleFileWatch osfw = new ScheduleFileWatch(_Parent);
             osfw.ShowDialog();
+            osfw.Dispose();
         }
 
         private void linkLabel_cpuUsage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ResourceUsage sru = new ResourceUsage(_Parent);
             sru.ShowDialog();
+            sru.Dispose();
         }
 
         private void linkLabel_setExcludes_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Excludes nonmon = new Excludes(_Parent);
             nonmon.ShowDialog();
+            nonmon.Dispose();
             // Settings are flushed however the exclusions dialog was closed.
             _Parent.ICEngine.FlushSettings();
         }

@@ -164,6 +164,7 @@ namespace WHSAddIn
                 // Each link opens the same dialog with a different result filter.
                 ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.SIR_All);
                 vs.ShowDialog();
+                vs.Dispose();
             }
         }
 
@@ -173,6 +174,7 @@ namespace WHSAddIn
             {
                 ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.SIR_Pass);
                 vs.ShowDialog();
+                vs.Dispose();
             }
         }
 
@@ -182,6 +184,7 @@ namespace WHSAddIn
             {
                 ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.SIR_Warning);
                 vs.ShowDialog();
+                vs.Dispose();
             }
         }
 
@@ -191,6 +194,7 @@ namespace WHSAddIn
             {
                 ViewStats vs = new ViewStats(_Parent, tagList[lastSelectedScan].ToString(), ScanItemResult.SIR_Fail);
                 vs.ShowDialog();
+                vs.Dispose();
             }
         }
     }

@@ -137,11 +137,20 @@ namespace WHSAddIn
             ICServeLib.SearchObject SearchObj = new ICServeLib.SearchObjectClass();
             
             // List-box items are owned by the UI thread, so the clear is marshalled there rather
-            // than done from this worker thread.
-            this.Invoke((ThreadStart)(() => { listBox_queuedFiles.Items.Clear(); }));
+            // than done from this worker thread. The dialog can close before an Invoke runs; Invoke
+            // then throws, and the listing ends.
+            try
+            {
+                this.Invoke((ThreadStart)(() => { listBox_queuedFiles.Items.Clear(); }));
+            }
+            catch (InvalidOperationException)
+            {
+                return;
+            }
 
-            // The loop ends when FormClosing sets _bIsExiting or when the search returns an
-            // invalid object, which marks the end of results.
+            // The loop ends when FormClosing sets _bIsExiting, when the search returns an
+            // invalid object, which marks the end of results, or when the dialog closed after
+            // the check.
             while (!_bIsExiting)
             {
                 Job.GetNextSearchObject(lSearch, SearchObj);
@@ -152,7 +161,14 @@ namespace WHSAddIn
                 // SearchObj is reused for every result. Invoke waits until the delegate has run,
                 // so Filename is read before the next GetNextSearchObject overwrites it.
                 ThreadStart AddFileName = new ThreadStart(() => { listBox_queuedFiles.Items.Add(SearchObj.Filename); });
-                this.Invoke(AddFileName);
+                try
+                {
+                    this.Invoke(AddFileName);
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
             }
         }
         private void QueuedFiles_FormClosing(object sender, FormClosingEventArgs e)

@@ -1178,6 +1178,14 @@ namespace WHSAddIn
 			}
 		}
 
+		internal static string str_update_check_failed
+		{
+			get
+			{
+				return Resources.ResourceManager.GetString("str_update_check_failed", Resources.resourceCulture);
+			}
+		}
+
 		internal static string str_upgrade_available
 		{
 			get

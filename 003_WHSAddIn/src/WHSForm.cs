@@ -297,6 +297,7 @@ namespace WHSAddIn
 		{
 			login oLogin = new login(_Parent);
 			oLogin.ShowDialog();
+			oLogin.Dispose();
 
 			// Only the licence labels and links depend on the login result, so only the right
 			// panel is refreshed here.
@@ -590,6 +591,7 @@ namespace WHSAddIn
 		{
 			QueuedFiles oQueuedFiles = new QueuedFiles(_Parent);
 			oQueuedFiles.ShowDialog();
+			oQueuedFiles.Dispose();
 		}
 
 		private void linkLabel_downloadClient_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -603,18 +605,21 @@ namespace WHSAddIn
 		{
 			More oMore = new More(_Parent);
 			oMore.ShowDialog();
+			oMore.Dispose();
 		}
 
 		private void linkLabel_totalFilesProcessed_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			ProcessedFiles oProcessedFiles = new ProcessedFiles(_Parent);
 			oProcessedFiles.ShowDialog();
+			oProcessedFiles.Dispose();
 		}
 
 		private void linkLabel_searchFiles_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			ProcessedFiles oProcessedFiles = new ProcessedFiles(_Parent);
 			oProcessedFiles.ShowDialog();
+			oProcessedFiles.Dispose();
 		}
 
 		private void linkLabel_runIntegrityScan_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -636,6 +641,7 @@ namespace WHSAddIn
 			{
 				IntegrityScan oRunScan = new IntegrityScan(_Parent);
 				oRunScan.ShowDialog();
+				oRunScan.Dispose();
 			}
 		}
 
@@ -643,6 +649,7 @@ namespace WHSAddIn
 		{
 			ProcessLogs oProcessLogs = new ProcessLogs(_Parent);
 			oProcessLogs.ShowDialog();
+			oProcessLogs.Dispose();
 
 		}
 
@@ -650,6 +657,7 @@ namespace WHSAddIn
 		{
 			ProcessLogs oProcessLogs = new ProcessLogs(_Parent);
 			oProcessLogs.ShowDialog();
+			oProcessLogs.Dispose();
 		}
 	}
 }
