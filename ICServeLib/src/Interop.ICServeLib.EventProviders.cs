@@ -19,32 +19,12 @@ namespace ICServeLib
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            // These 16 bytes form the IID of the outgoing event interface whose connection point
-            // this provider uses.
-            System.Guid riid = new System.Guid(
-                new byte[]
-                {
-                    0x49,
-                    0x13,
-                    0x43,
-                    0xeb,
-                    0x79,
-                    0xad,
-                    0x42,
-                    0x4c,
-                    0x92,
-                    0xca,
-                    0x95,
-                    0xb3,
-                    0x75,
-                    0xa7,
-                    0xee,
-                    2
-                });
+            // The IID of the outgoing event interface whose connection point this provider uses.
+            System.Guid riid = typeof(_IJobEvents).GUID;
             // A failing HRESULT from FindConnectionPoint surfaces as an exception, leaving
             // m_ConnectionPoint null and the list uncreated.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -79,28 +59,9 @@ namespace ICServeLib
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            System.Guid riid = new System.Guid(
-                new byte[]
-                {
-                    0x26,
-                    0x9d,
-                    0x71,
-                    0x8b,
-                    3,
-                    0x59,
-                    0xcc,
-                    0x49,
-                    0x85,
-                    4,
-                    0x4e,
-                    0x35,
-                    40,
-                    0x92,
-                    0x55,
-                    0x92
-                });
+            System.Guid riid = typeof(_IEventLoggerEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -133,28 +94,9 @@ namespace ICServeLib
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            System.Guid riid = new System.Guid(
-                new byte[]
-                {
-                    0x7c,
-                    200,
-                    0x41,
-                    0xb7,
-                    0x30,
-                    0xec,
-                    0x7f,
-                    0x47,
-                    0xb6,
-                    11,
-                    0x8b,
-                    0x66,
-                    120,
-                    0xfd,
-                    0x76,
-                    0xf2
-                });
+            System.Guid riid = typeof(_IUserEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -187,28 +129,9 @@ namespace ICServeLib
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            System.Guid riid = new System.Guid(
-                new byte[]
-                {
-                    0x9f,
-                    0xfb,
-                    0x49,
-                    0xf1,
-                    0xfb,
-                    0x18,
-                    0x36,
-                    0x48,
-                    190,
-                    0x3e,
-                    160,
-                    0x3d,
-                    0xbc,
-                    0xbf,
-                    0x45,
-                    0x91
-                });
+            System.Guid riid = typeof(_IICEngineEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
