@@ -26,8 +26,7 @@ namespace WHSAddIn
 			{
 				if (object.ReferenceEquals(Resources.resourceMan, null))
 				{
-					ResourceManager resourceManager = new ResourceManager("WHSAddIn.Resources", typeof(Resources).Assembly);
-					Resources.resourceMan = resourceManager;
+					Resources.resourceMan = new ResourceManager("WHSAddIn.Resources", typeof(Resources).Assembly);
 				}
 				return Resources.resourceMan;
 			}
@@ -49,8 +48,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("caution", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("caution", Resources.resourceCulture);
 			}
 		}
 
@@ -58,8 +56,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("dot", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("dot", Resources.resourceCulture);
 			}
 		}
 
@@ -67,8 +64,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("download", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("download", Resources.resourceCulture);
 			}
 		}
 
@@ -76,8 +72,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("icimage", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("icimage", Resources.resourceCulture);
 			}
 		}
 
@@ -85,8 +80,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("icon", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("icon", Resources.resourceCulture);
 			}
 		}
 
@@ -94,8 +88,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("logs", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("logs", Resources.resourceCulture);
 			}
 		}
 
@@ -103,8 +96,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("more", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("more", Resources.resourceCulture);
 			}
 		}
 
@@ -112,8 +104,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("pause", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("pause", Resources.resourceCulture);
 			}
 		}
 
@@ -121,8 +112,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("resume", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("resume", Resources.resourceCulture);
 			}
 		}
 
@@ -130,8 +120,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("runcheck", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("runcheck", Resources.resourceCulture);
 			}
 		}
 
@@ -139,8 +128,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("running", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("running", Resources.resourceCulture);
 			}
 		}
 
@@ -148,8 +136,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("search", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("search", Resources.resourceCulture);
 			}
 		}
 
@@ -173,8 +160,7 @@ namespace WHSAddIn
 		{
 			get
 			{
-				object @object = Resources.ResourceManager.GetObject("stopped", Resources.resourceCulture);
-				return (Bitmap)@object;
+				return (Bitmap)Resources.ResourceManager.GetObject("stopped", Resources.resourceCulture);
 			}
 		}
 
