@@ -57,7 +57,7 @@ namespace WHSAddIn
             this.button_upgradeExit.TabIndex = 1;
             this.button_upgradeExit.Text = "Exit";
             this.button_upgradeExit.UseVisualStyleBackColor = true;
-            this.button_upgradeExit.Click += new System.EventHandler(this.button1_Click);
+            this.button_upgradeExit.Click += new System.EventHandler(this.button_upgradeExit_Click);
             // 
             // textBox_upgradeAvailable
             // 
@@ -121,7 +121,7 @@ namespace WHSAddIn
             _Parent.ICServices.OpenUrl(_Link);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button_upgradeExit_Click(object sender, EventArgs e)
         {
             Close();
         }
